@@ -1,0 +1,6 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Location_Button_Left : MonoBehaviour {
+
+}

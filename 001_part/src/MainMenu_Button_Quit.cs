@@ -1,0 +1,59 @@
+using System;
+using UnityEngine;
+using System.Collections;
+
+[Serializable]
+public class MainMenu_Button_Quit : MonoBehaviour
+{
+	public bool can_quit;
+
+	/// <summary>
+	/// Escape only quits once a second has passed since this object started, because can_quit stays
+	/// false until then.
+	/// </summary>
+	public IEnumerator Start ()
+	{
+		yield return new WaitForSeconds (1);
+		can_quit = true;
+	}
+
+	public void Button ()
+	{
+		// While a question is showing, the button does nothing, so progress is not saved and the
+		// app keeps running.
+		if (! Controller.showingQuestion) {
+			GetComponent <AudioSource>().Play ();
+			// The cast drops any fraction, so a balance of 1234.9 is stored as 1234.
+			PlayerPrefs.SetInt ("TotalAmount", (int)Controller.totalAmount);
+			PlayerPrefs.SetInt ("Player01", Controller.Player01);
+			PlayerPrefs.SetInt ("Player02", Controller.Player02);
+			PlayerPrefs.SetInt ("Player03", Controller.Player03);
+			PlayerPrefs.SetInt ("Player04", Controller.Player04);
+			PlayerPrefs.SetInt ("Player05", Controller.Player05);
+			PlayerPrefs.SetInt ("Player06", Controller.Player06);
+			PlayerPrefs.SetInt ("Player07", Controller.Player07);
+			PlayerPrefs.SetInt ("Player08", Controller.Player08);
+			PlayerPrefs.SetInt ("Level01", Controller.level01);
+			PlayerPrefs.SetInt ("Level02", Controller.level02);
+			PlayerPrefs.SetInt ("Level03", Controller.level03);
+			PlayerPrefs.SetInt ("Level04", Controller.level04);
+			PlayerPrefs.SetInt ("Level05", Controller.level05);
+			PlayerPrefs.SetInt ("Level06", Controller.level06);
+			PlayerPrefs.SetInt ("gameMode02", Controller.gameMode02);
+			PlayerPrefs.SetInt ("gameMode03", Controller.gameMode03);
+			PlayerPrefs.SetInt ("gameMode04", Controller.gameMode04);
+			// Music is stored as a string, the same "ON" or "OFF" value that the music toggle
+			// sets.
+			PlayerPrefs.SetString ("Music", Controller.music);
+			PlayerPrefs.SetInt ("Rate", Controller.rate);
+			Application.Quit ();
+		}
+	}
+
+	public void Update ()
+	{
+		if (Input.GetKeyDown (KeyCode.Escape) && ! Controller.showingQuestion && can_quit == true) {
+			Button ();
+		}
+	}
+}

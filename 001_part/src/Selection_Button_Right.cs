@@ -1,0 +1,126 @@
+using UnityEngine;
+using System;
+
+[Serializable]
+public class Selection_Button_Right : MonoBehaviour
+{
+	public GameObject Player_01;
+	public GameObject Player_02;
+	
+	public GameObject Player_03;
+	public GameObject Player_04;
+	
+	public GameObject Player_05;
+	public GameObject Player_06;
+	public GameObject Player_07;
+	
+	public GameObject Player_08;
+	
+	/// <summary>
+	/// Spawns the preview for the current selection when the scene loads. A value outside 1..8
+	/// spawns nothing.
+	/// </summary>
+	public void Start()
+	{
+		if(Controller.Player == 1)
+		{
+			Instantiate(Player_01);
+		}
+		
+		if(Controller.Player == 2)
+		{
+			Instantiate(Player_02);
+		}
+		
+		
+		if(Controller.Player == 3)
+		{
+			Instantiate(Player_03);
+		}
+		
+		if(Controller.Player == 4)
+		{
+			Instantiate(Player_04);
+		}
+		
+		
+		if(Controller.Player == 5)
+		{
+			Instantiate(Player_05);
+		}
+		
+		if(Controller.Player == 6)
+		{
+			Instantiate(Player_06);
+		}
+		
+		if(Controller.Player == 7)
+		{
+			Instantiate(Player_07);
+		}
+		
+		if(Controller.Player == 8)
+		{
+			Instantiate(Player_08);
+		}
+	}
+	
+	/// <summary>
+	/// Steps the selection up by one but never past 8, and spawns the matching preview. Clicks are
+	/// ignored while Controller.showingQuestion is true.
+	/// </summary>
+	public void Button()
+	{
+		if(!Controller.showingQuestion)
+		{
+			if(Controller.Player < 8)
+			{	
+	  			// The click sound plays only when the index moves, so it stays silent at 8.
+	  			GetComponent<AudioSource>().Play();
+	  			
+				Controller.Player ++;
+				
+				if(Controller.Player == 1)
+				{
+					Instantiate(Player_01);
+				}
+				
+				if(Controller.Player == 2)
+				{
+					Instantiate(Player_02);
+				}
+				
+				
+				if(Controller.Player == 3)
+				{
+					Instantiate(Player_03);
+				}
+				
+				if(Controller.Player == 4)
+				{
+					Instantiate(Player_04);
+				}
+				
+				
+				if(Controller.Player == 5)
+				{
+					Instantiate(Player_05);
+				}
+				
+				if(Controller.Player == 6)
+				{
+					Instantiate(Player_06);
+				}
+				
+				if(Controller.Player == 7)
+				{
+					Instantiate(Player_07);
+				}
+				if(Controller.Player == 8)
+				{
+					Instantiate(Player_08);
+				}
+			}
+		}
+	}
+}

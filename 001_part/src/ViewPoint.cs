@@ -1,0 +1,21 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class ViewPoint : MonoBehaviour {
+
+/// <summary>
+/// After a crash the point drifts forward 8 units per second until its local z reaches 10.
+/// </summary>
+public virtual void Update (){
+if (Controller.crashed == true)
+		{
+		if (transform.localPosition.z < 10)
+		{
+			Vector3 position = transform.position;
+			position.z = transform.position.z + 8 * Time.deltaTime;
+			transform.position = position;
+		}
+		}
+}
+}
