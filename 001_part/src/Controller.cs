@@ -142,7 +142,7 @@ public class Controller : MonoBehaviour
     public static int screen = 1;
 
     [NonSerialized]
-    public static int ad = 1;
+    public static int ads = 1;
 
     [NonSerialized]
     public static int rate = 1;
