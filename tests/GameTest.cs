@@ -23,6 +23,11 @@ public class GameTest
 
 	protected GameTest()
 	{
+		Relaunch();
+	}
+
+	protected void Relaunch()
+	{
 		foreach ((FieldInfo field, object value) in launch)
 			field.SetValue(null, value);
 		game = new Host(prefs);

@@ -116,7 +116,7 @@ public class Button_item_a : UnityEngine.MonoBehaviour
 		{
 			Controller.totalAmount -= price;
 			// The cast truncates fractional coins, so 25000.5 minus 20000 is saved as 5000.
-			UnityEngine.PlayerPrefs.SetInt("totalAmount", (int)Controller.totalAmount);
+			UnityEngine.PlayerPrefs.SetInt("TotalAmount", (int)Controller.totalAmount);
 		}
 		else
 		{
@@ -136,32 +136,32 @@ public class Button_item_a : UnityEngine.MonoBehaviour
 			if (Controller.Player == 3)
 			{
 				Controller.Player03 = 1;
-				UnityEngine.PlayerPrefs.SetInt("Player03", Controller.Player03);
+				UnityEngine.PlayerPrefs.SetInt("player03", Controller.Player03);
 			}
 			if (Controller.Player == 4)
 			{
 				Controller.Player04 = 1;
-				UnityEngine.PlayerPrefs.SetInt("Player04", Controller.Player04);
+				UnityEngine.PlayerPrefs.SetInt("player04", Controller.Player04);
 			}
 			if (Controller.Player == 5)
 			{
 				Controller.Player05 = 1;
-				UnityEngine.PlayerPrefs.SetInt("Player05", Controller.Player05);
+				UnityEngine.PlayerPrefs.SetInt("player05", Controller.Player05);
 			}
 			if (Controller.Player == 6)
 			{
 				Controller.Player06 = 1;
-				UnityEngine.PlayerPrefs.SetInt("Player06", Controller.Player06);
+				UnityEngine.PlayerPrefs.SetInt("player06", Controller.Player06);
 			}
 			if (Controller.Player == 7)
 			{
 				Controller.Player07 = 1;
-				UnityEngine.PlayerPrefs.SetInt("Player07", Controller.Player07);
+				UnityEngine.PlayerPrefs.SetInt("player07", Controller.Player07);
 			}
 			if (Controller.Player == 8)
 			{
 				Controller.Player08 = 1;
-				UnityEngine.PlayerPrefs.SetInt("Player08", Controller.Player08);
+				UnityEngine.PlayerPrefs.SetInt("player08", Controller.Player08);
 			}
 		}
 	}

@@ -332,6 +332,10 @@ public class Controller : MonoBehaviour
 		
 		level06 = PlayerPrefs.GetInt( "level06" );
 		
+		level07 = PlayerPrefs.GetInt( "level07" );
+		
+		level08 = PlayerPrefs.GetInt( "level08" );
+		
 
 		
 		gameMode02 = PlayerPrefs.GetInt( "gameMode02" );
