@@ -4,19 +4,21 @@ using Xunit;
 public class SplashTests : GameTest
 {
 	[Fact]
-	public void Splash_reads_the_coins_starts_the_music_and_loads_the_main_menu_after_6_s()
+	public void Splash_reads_the_saves_starts_the_music_and_loads_the_main_menu_after_6_s()
 	{
 		PlayerPrefs.SetInt("TotalAmount", 1234);
-		GameObject controller = new GameObject("Controller");
-		controller.AddComponent(typeof(AudioSource));
-		controller.AddComponent(typeof(Controller));
-		Do("wait 5.98");
-		Assert.Null(Application.loadedLevelName);
+		PlayerPrefs.SetInt("player05", 1);
+		PlayerPrefs.SetInt("level04", 1);
+		PlayerPrefs.SetString("Music", "OFF");
+		PlayerPrefs.SetInt("Rate", 2);
+		Do("load Splash", "wait 5.97");
+		Assert.Equal(new object[] { 1234f, 1, 1, "OFF", 2 }, new object[] { Controller.totalAmount, Controller.Player05, Controller.level04, Controller.music, Controller.rate });
+		Assert.True(Get<AudioSource>("Controller").isPlaying);
+		Assert.Equal((480, 800, -1), (Screen.width, Screen.height, Screen.sleepTimeout));
+		Assert.Equal("Splash", Application.loadedLevelName);
 		Do("wait 0.02");
-		Assert.Equal(1234, Controller.totalAmount);
-		Assert.True(controller.GetComponent<AudioSource>().isPlaying);
 		Assert.Equal("MainMenu", Application.loadedLevelName);
-		Assert.Same(controller, GameObject.Find("Controller"));
+		Assert.NotNull(GameObject.Find("Controller"));
 	}
 
 	[Fact]

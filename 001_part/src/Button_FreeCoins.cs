@@ -8,6 +8,7 @@ public class Button_FreeCoins : MonoBehaviour {
 	void Button(){
 		
 		Instantiate(question_WatchMovie);
+		Controller.showingQuestion=true;
 		
 		// Replaces itself with the watch-movie question.
 		Destroy(gameObject);
