@@ -45,13 +45,17 @@ public class Host
 				Input.keyDown = Enum.Parse<KeyCode>(w[1]);
 				Frames(1);
 				Input.keyUp = Enum.Parse<KeyCode>(w[1]);
+				// The frame of the key's release, and the next, where what it made starts.
 				Frames(2);
 				break;
 			case "tilt":
 			case "mouse":
-				Input.acceleration.x = w[0] == "tilt" ? Number(w[1]) : Input.acceleration.x;
-				Input.mouseX = w[0] == "mouse" ? Number(w[1]) : Input.mouseX;
-				GameObject.Find("Player").GetComponent<Player>().mouse = w[0] == "mouse";
+				if (w[0] == "tilt")
+					Input.acceleration.x = Number(w[1]);
+				else
+					Input.mouseX = Number(w[1]);
+				if (GameObject.Find("Player") != null)
+					GameObject.Find("Player").GetComponent<Player>().mouse = w[0] == "mouse";
 				break;
 			case "pedal":
 				bool on = w[2] == "on";
