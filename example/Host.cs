@@ -54,8 +54,9 @@ public class Host
 					Input.acceleration.x = Number(w[1]);
 				else
 					Input.mouseX = Number(w[1]);
-				if (GameObject.Find("Player") != null)
-					GameObject.Find("Player").GetComponent<Player>().mouse = w[0] == "mouse";
+				GameObject player = GameObject.Find("Player");
+				if (player != null)
+					player.GetComponent<Player>().mouse = w[0] == "mouse";
 				break;
 			case "pedal":
 				bool on = w[2] == "on";
