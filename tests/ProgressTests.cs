@@ -24,7 +24,7 @@ public class ProgressTests : GameTest
 		Do("load level", "tap Location_Button_BuyNow1_7");
 		Relaunch();
 		Do("load Splash");
-		Assert.Equal(1, Controller.level07);
+		Assert.Equal((1, 4000f), (Controller.level07, Controller.totalAmount));
 		Assert.Equal(0, Controller.level08);
 	}
 }

@@ -42,24 +42,25 @@ public class SelectionTests : GameTest
 		Assert.Equal("store: purchase moto03 asked, unpaid\npref saved player03=0\n", Do("tap Selection_Button_BuyNow"));
 		Assert.Equal(0, Controller.Player03);
 		Controller.totalAmount = 20000.4f;
-		Assert.Equal("sound: Selection_Button_BuyNow plays once buy\npref saved player03=1\n", Do("tap Selection_Button_BuyNow"));
+		Assert.Equal("pref saved TotalAmount=2000\nsound: Selection_Button_BuyNow plays once buy\npref saved player03=1\n", Do("tap Selection_Button_BuyNow"));
 		Assert.Equal(1, Controller.Player03);
 		Assert.Equal("", Do("tap Selection_Button_BuyNow"));
 		Assert.Equal("2000", Get<GUIText>("Selection_Info_totalAmount").text);
 	}
 
 	[Fact]
-	public void Item_button_pays_its_price_else_shows_a_video_and_unlocks_the_bike()
+	public void Item_button_unlocks_the_bike_for_its_price_else_for_a_video()
 	{
 		Controller.Player = 5;
 		Controller.totalAmount = 20000;
 		Do("load Selection");
 		Assert.True(Get<Image>("Button_item_a").enabled);
-		Assert.Equal("pref saved TotalAmount=0\n", Do("send Button_item_a Set"));
-		Assert.Equal(0, Controller.Player05);
-		Assert.Equal("ads: HeyZap_Ads shows a video\npref saved player05=1\n", Do("send Button_item_a Set"));
+		Assert.Equal("pref saved TotalAmount=0\npref saved player05=1\n", Do("send Button_item_a Set"));
 		Assert.Equal(1, Controller.Player05);
 		Assert.False(Get<Image>("Button_item_a").enabled);
+		Controller.Player = 6;
+		Assert.Equal("ads: HeyZap_Ads shows a video\npref saved player06=1\n", Do("send Button_item_a Set"));
+		Assert.Equal(1, Controller.Player06);
 	}
 
 	[Fact]
@@ -97,12 +98,12 @@ public class SelectionTests : GameTest
 		Do("load level");
 		Assert.Equal("store: purchase level05 asked, unpaid\npref saved level05=0\n", Do("tap Location_Button_BuyNow1_5"));
 		Controller.totalAmount = 16001;
-		Assert.Equal("sound: Location_Button_BuyNow1_5 plays once buy\npref saved level05=1\n", Do("tap Location_Button_BuyNow1_5"));
+		Assert.Equal("pref saved TotalAmount=1\nsound: Location_Button_BuyNow1_5 plays once buy\npref saved level05=1\n", Do("tap Location_Button_BuyNow1_5"));
 		Assert.Equal((1, 1f), (Controller.level05, Controller.totalAmount));
 		Assert.Equal("", Do("tap Location_Button_BuyNow1_5"));
 		Assert.Equal("sound: Location_Button_Unlock_2 plays\nads: HeyZap_Ads shows a video\npref saved level02=1\ndestroyed Location_Button_Unlock_2\n", Do("tap Location_Button_Unlock_2"));
 		Controller.totalAmount = 12001;
-		Assert.Contains("pref saved level03=1\ndestroyed Location_Button_Unlock_3", Do("tap Location_Button_Unlock_3"));
+		Assert.Contains("pref saved TotalAmount=1\npref saved level03=1\ndestroyed Location_Button_Unlock_3", Do("tap Location_Button_Unlock_3"));
 		Assert.Equal((1, 1, 1f), (Controller.level02, Controller.level03, Controller.totalAmount));
 	}
 

@@ -34,6 +34,7 @@ public class Location_Button_Unlock : UnityEngine.MonoBehaviour
 			{
 				Controller.totalAmount -= Controller.level02Price;
 				Controller.level02 = 1;
+				UnityEngine.PlayerPrefs.SetInt("TotalAmount", (int)Controller.totalAmount);
 			}
 			else
 			{
@@ -45,8 +46,7 @@ public class Location_Button_Unlock : UnityEngine.MonoBehaviour
 				// to finish.
 				Controller.level02 = 1;
 			}
-			// Only the unlock flag is written to PlayerPrefs here. The reduced totalAmount is not
-			// saved by this method.
+			// The unlock flag is written on both paths; the reduced totalAmount only where it is paid.
 			UnityEngine.PlayerPrefs.SetInt("level02", Controller.level02);
 		}
 		if (level == 3)
@@ -55,6 +55,7 @@ public class Location_Button_Unlock : UnityEngine.MonoBehaviour
 			{
 				Controller.totalAmount -= Controller.level03Price;
 				Controller.level03 = 1;
+				UnityEngine.PlayerPrefs.SetInt("TotalAmount", (int)Controller.totalAmount);
 			}
 			else
 			{
@@ -69,6 +70,7 @@ public class Location_Button_Unlock : UnityEngine.MonoBehaviour
 			{
 				Controller.totalAmount -= Controller.level04Price;
 				Controller.level04 = 1;
+				UnityEngine.PlayerPrefs.SetInt("TotalAmount", (int)Controller.totalAmount);
 			}
 			else
 			{
@@ -121,48 +123,48 @@ public class Button_item_a : UnityEngine.MonoBehaviour
 		else
 		{
 			UnityEngine.GameObject.Find("HeyZap_Ads").SendMessage("Video_Show", UnityEngine.SendMessageOptions.RequireReceiver);
-			// Only the currently selected Player (1 to 8) is unlocked and saved. Other values
-			// change nothing.
-			if (Controller.Player == 1)
-			{
-				Controller.Player01 = 1;
-				UnityEngine.PlayerPrefs.SetInt("Player01", Controller.Player01);
-			}
-			if (Controller.Player == 2)
-			{
-				Controller.Player02 = 1;
-				UnityEngine.PlayerPrefs.SetInt("Player02", Controller.Player02);
-			}
-			if (Controller.Player == 3)
-			{
-				Controller.Player03 = 1;
-				UnityEngine.PlayerPrefs.SetInt("player03", Controller.Player03);
-			}
-			if (Controller.Player == 4)
-			{
-				Controller.Player04 = 1;
-				UnityEngine.PlayerPrefs.SetInt("player04", Controller.Player04);
-			}
-			if (Controller.Player == 5)
-			{
-				Controller.Player05 = 1;
-				UnityEngine.PlayerPrefs.SetInt("player05", Controller.Player05);
-			}
-			if (Controller.Player == 6)
-			{
-				Controller.Player06 = 1;
-				UnityEngine.PlayerPrefs.SetInt("player06", Controller.Player06);
-			}
-			if (Controller.Player == 7)
-			{
-				Controller.Player07 = 1;
-				UnityEngine.PlayerPrefs.SetInt("player07", Controller.Player07);
-			}
-			if (Controller.Player == 8)
-			{
-				Controller.Player08 = 1;
-				UnityEngine.PlayerPrefs.SetInt("player08", Controller.Player08);
-			}
+		}
+		// Only the currently selected Player (1 to 8) is unlocked and saved. Other values
+		// change nothing.
+		if (Controller.Player == 1)
+		{
+			Controller.Player01 = 1;
+			UnityEngine.PlayerPrefs.SetInt("Player01", Controller.Player01);
+		}
+		if (Controller.Player == 2)
+		{
+			Controller.Player02 = 1;
+			UnityEngine.PlayerPrefs.SetInt("Player02", Controller.Player02);
+		}
+		if (Controller.Player == 3)
+		{
+			Controller.Player03 = 1;
+			UnityEngine.PlayerPrefs.SetInt("player03", Controller.Player03);
+		}
+		if (Controller.Player == 4)
+		{
+			Controller.Player04 = 1;
+			UnityEngine.PlayerPrefs.SetInt("player04", Controller.Player04);
+		}
+		if (Controller.Player == 5)
+		{
+			Controller.Player05 = 1;
+			UnityEngine.PlayerPrefs.SetInt("player05", Controller.Player05);
+		}
+		if (Controller.Player == 6)
+		{
+			Controller.Player06 = 1;
+			UnityEngine.PlayerPrefs.SetInt("player06", Controller.Player06);
+		}
+		if (Controller.Player == 7)
+		{
+			Controller.Player07 = 1;
+			UnityEngine.PlayerPrefs.SetInt("player07", Controller.Player07);
+		}
+		if (Controller.Player == 8)
+		{
+			Controller.Player08 = 1;
+			UnityEngine.PlayerPrefs.SetInt("player08", Controller.Player08);
 		}
 	}
 	public virtual void Update()

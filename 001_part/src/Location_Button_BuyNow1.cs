@@ -177,6 +177,7 @@ public class Location_Button_BuyNow1 : UnityEngine.MonoBehaviour
 			{
 				Controller.totalAmount = Controller.totalAmount - Controller.level02Price;
 				Controller.level02 = 1;
+				UnityEngine.PlayerPrefs.SetInt("TotalAmount", (int)Controller.totalAmount);
 				this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.buy);
 			}
 			else
@@ -194,6 +195,7 @@ public class Location_Button_BuyNow1 : UnityEngine.MonoBehaviour
 			{
 				Controller.totalAmount = Controller.totalAmount - Controller.level03Price;
 				Controller.level03 = 1;
+				UnityEngine.PlayerPrefs.SetInt("TotalAmount", (int)Controller.totalAmount);
 				this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.buy);
 			}
 			else
@@ -208,6 +210,7 @@ public class Location_Button_BuyNow1 : UnityEngine.MonoBehaviour
 			{
 				Controller.totalAmount = Controller.totalAmount - Controller.level04Price;
 				Controller.level04 = 1;
+				UnityEngine.PlayerPrefs.SetInt("TotalAmount", (int)Controller.totalAmount);
 				this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.buy);
 			}
 			else
@@ -222,6 +225,7 @@ public class Location_Button_BuyNow1 : UnityEngine.MonoBehaviour
 			{
 				Controller.totalAmount = Controller.totalAmount - Controller.level05Price;
 				Controller.level05 = 1;
+				UnityEngine.PlayerPrefs.SetInt("TotalAmount", (int)Controller.totalAmount);
 				this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.buy);
 			}
 			else
@@ -236,6 +240,7 @@ public class Location_Button_BuyNow1 : UnityEngine.MonoBehaviour
 			{
 				Controller.totalAmount = Controller.totalAmount - Controller.level06Price;
 				Controller.level06 = 1;
+				UnityEngine.PlayerPrefs.SetInt("TotalAmount", (int)Controller.totalAmount);
 				this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.buy);
 			}
 			else
@@ -250,6 +255,7 @@ public class Location_Button_BuyNow1 : UnityEngine.MonoBehaviour
 			{
 				Controller.totalAmount = Controller.totalAmount - Controller.level07Price;
 				Controller.level07 = 1;
+				UnityEngine.PlayerPrefs.SetInt("TotalAmount", (int)Controller.totalAmount);
 				this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.buy);
 			}
 			else
@@ -264,6 +270,7 @@ public class Location_Button_BuyNow1 : UnityEngine.MonoBehaviour
 			{
 				Controller.totalAmount = Controller.totalAmount - Controller.level08Price;
 				Controller.level08 = 1;
+				UnityEngine.PlayerPrefs.SetInt("TotalAmount", (int)Controller.totalAmount);
 				this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.buy);
 			}
 			else

@@ -165,6 +165,7 @@ public class Selection_Button_BuyNow : MonoBehaviour
 			if (Controller.totalAmount > Controller.Player03Price) {
 				Controller.totalAmount = Controller.totalAmount - Controller.Player03Price;
 				Controller.Player03 = 1;
+				PlayerPrefs.SetInt ("TotalAmount", (int)Controller.totalAmount);
 				GetComponent <AudioSource>().PlayOneShot (buy);
 			} else {
 				// Nothing in this method changes the flag on the store path, so the value saved
@@ -177,6 +178,7 @@ public class Selection_Button_BuyNow : MonoBehaviour
 			if (Controller.totalAmount > Controller.Player04Price) {
 				Controller.totalAmount = Controller.totalAmount - Controller.Player04Price;
 				Controller.Player04 = 1;
+				PlayerPrefs.SetInt ("TotalAmount", (int)Controller.totalAmount);
 				GetComponent <AudioSource>().PlayOneShot (buy);
 				PlayerPrefs.SetInt ("player04", Controller.Player04);
 			} else {
@@ -188,6 +190,7 @@ public class Selection_Button_BuyNow : MonoBehaviour
 			if (Controller.totalAmount > Controller.Player05Price) {
 				Controller.totalAmount = Controller.totalAmount - Controller.Player05Price;
 				Controller.Player05 = 1;
+				PlayerPrefs.SetInt ("TotalAmount", (int)Controller.totalAmount);
 				GetComponent <AudioSource>().PlayOneShot (buy);
 				PlayerPrefs.SetInt ("player05", Controller.Player05);
 			} else {
@@ -199,6 +202,7 @@ public class Selection_Button_BuyNow : MonoBehaviour
 			if (Controller.totalAmount > Controller.Player06Price) {
 				Controller.totalAmount = Controller.totalAmount - Controller.Player06Price;
 				Controller.Player06 = 1;
+				PlayerPrefs.SetInt ("TotalAmount", (int)Controller.totalAmount);
 				GetComponent <AudioSource>().PlayOneShot (buy);
 				PlayerPrefs.SetInt ("player06", Controller.Player06);
 			} else {
@@ -210,6 +214,7 @@ public class Selection_Button_BuyNow : MonoBehaviour
 			if (Controller.totalAmount > Controller.Player07Price) {
 				Controller.totalAmount = Controller.totalAmount - Controller.Player07Price;
 				Controller.Player07 = 1;
+				PlayerPrefs.SetInt ("TotalAmount", (int)Controller.totalAmount);
 				GetComponent <AudioSource>().PlayOneShot (buy);
 				PlayerPrefs.SetInt ("player07", Controller.Player07);
 			} else {
@@ -221,6 +226,7 @@ public class Selection_Button_BuyNow : MonoBehaviour
 			if (Controller.totalAmount > Controller.Player08Price) {
 				Controller.totalAmount = Controller.totalAmount - Controller.Player08Price;
 				Controller.Player08 = 1;
+				PlayerPrefs.SetInt ("TotalAmount", (int)Controller.totalAmount);
 				GetComponent <AudioSource>().PlayOneShot (buy);
 				PlayerPrefs.SetInt ("player08", Controller.Player08);
 			} else {
