@@ -150,7 +150,7 @@ public class RaceTests : GameTest
 		Assert.Equal((0f, false, true), (Time.timeScale, Controller.canPlay, Controller.paused));
 		Assert.DoesNotContain("made pause", Do("key Escape"));
 		Assert.Equal("sound: Pause_Button_Home plays\nmade loading_home(Clone)\ndestroyed pause(Clone)\n", Do("tap Pause_Button_Home"));
-		Assert.Equal((1f, true, false), (Time.timeScale, Controller.canPlay, Controller.paused));
+		Assert.Equal((1f, 1f, true, false), (AudioListener.volume, Time.timeScale, Controller.canPlay, Controller.paused));
 	}
 
 	[Fact]

@@ -19,9 +19,10 @@ public class Pause_Button_Home : MonoBehaviour {
 	void Button(){	
 		GetComponent<AudioSource>().Play();
 		
-		// Time and play flags are reset before the home loader spawns, so the next scene does not
-		// start frozen.
+		// Time, volume and play flags are reset before the home loader spawns, so the next scene
+		// does not start frozen or silent.
 		Time.timeScale=1;
+		AudioListener.volume=1;
 		Controller.canPlay=true;
 		Controller.paused=false;
 		
