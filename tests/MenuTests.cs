@@ -14,7 +14,6 @@ public class MenuTests : GameTest
 	[Fact]
 	public void Music_button_turns_the_music_off_and_on()
 	{
-		Do("tap Config_Button_Music");
 		Assert.Equal("ON", Controller.music);
 		Assert.Contains("sound: Controller stops", Do("tap Config_Button_Music"));
 		Assert.Equal("OFF", Controller.music);
@@ -30,6 +29,7 @@ public class MenuTests : GameTest
 		Controller.totalAmount = 1234.9f;
 		Controller.gameMode03 = 1;
 		Controller.Player04 = 1;
+		Controller.level08 = 1;
 		Controller.rate = 3;
 		Do("key Escape");
 		Assert.False(Engine.Quit);
@@ -40,7 +40,7 @@ public class MenuTests : GameTest
 		string done = Do("key Escape");
 		Assert.Contains("sound: MainMenu_Button_Quit plays", done);
 		Assert.True(Engine.Quit);
-		Assert.Equal((1234, 1, 1, "", 3), (PlayerPrefs.GetInt("TotalAmount"), PlayerPrefs.GetInt("player04"), PlayerPrefs.GetInt("gameMode03"), PlayerPrefs.GetString("Music"), PlayerPrefs.GetInt("Rate")));
+		Assert.Equal((1234, 1, 1, 1, "ON", 3), (PlayerPrefs.GetInt("TotalAmount"), PlayerPrefs.GetInt("player04"), PlayerPrefs.GetInt("level08"), PlayerPrefs.GetInt("gameMode03"), PlayerPrefs.GetString("Music"), PlayerPrefs.GetInt("Rate")));
 	}
 
 	[Fact]

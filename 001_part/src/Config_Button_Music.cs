@@ -25,5 +25,6 @@ public class Config_Button_Music : MonoBehaviour
 			Controller.music = "ON";
 			controller.SendMessage ("MusicOn", SendMessageOptions.DontRequireReceiver);
 		}
+		PlayerPrefs.SetString ("Music", Controller.music);
 	}
 }

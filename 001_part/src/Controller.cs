@@ -276,8 +276,8 @@ public class Controller : MonoBehaviour
     {
         Screen.SetResolution(480, 800, true);
 		
-		// This check uses the value of music before GetInt below replaces it with the saved
-		// setting.
+		GetInt();
+		
 		if(music == "ON")
 		{
 			MusicOn();
@@ -286,8 +286,6 @@ public class Controller : MonoBehaviour
 		{
 			MusicOff();
 		}
-		
-		GetInt();
 		
 		// Keeps this object and its AudioSource alive across the MainMenu load, so music already
 		// playing carries on.
@@ -344,7 +342,7 @@ public class Controller : MonoBehaviour
 		
 		gameMode04 = PlayerPrefs.GetInt( "gameMode04" );
 		
-		music = PlayerPrefs.GetString( "Music" );
+		music = PlayerPrefs.GetString( "Music", "ON" );
 		
 		rate = PlayerPrefs.GetInt( "Rate" );
 	}

@@ -39,6 +39,8 @@ public class MainMenu_Button_Quit : MonoBehaviour
 			PlayerPrefs.SetInt ("level04", Controller.level04);
 			PlayerPrefs.SetInt ("level05", Controller.level05);
 			PlayerPrefs.SetInt ("level06", Controller.level06);
+			PlayerPrefs.SetInt ("level07", Controller.level07);
+			PlayerPrefs.SetInt ("level08", Controller.level08);
 			PlayerPrefs.SetInt ("gameMode02", Controller.gameMode02);
 			PlayerPrefs.SetInt ("gameMode03", Controller.gameMode03);
 			PlayerPrefs.SetInt ("gameMode04", Controller.gameMode04);

@@ -16,10 +16,10 @@ namespace UnityEngine
 			return int.TryParse(GetString(key), out value) ? value : 0;
 		}
 
-		public static string GetString(string key)
+		public static string GetString(string key, string defaultValue = "")
 		{
 			string value;
-			return Read().TryGetValue(key, out value) ? value : "";
+			return Read().TryGetValue(key, out value) ? value : defaultValue;
 		}
 
 		public static void SetInt(string key, int value)
