@@ -18,8 +18,7 @@ public class ScoreTable_Button_Home : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if(Input.GetMouseButtonUp(0) && GetComponent<GUITexture>().HitTest(Input.mousePosition)){
-		    // Blocks play before the loader appears; click release and OnMouseDown can both spawn
-		    // a loader.
+		    // Blocks play before the loader appears.
 		    Controller.canPlay=false;
 		    Instantiate(Loading);
 		}
@@ -28,5 +27,7 @@ public class ScoreTable_Button_Home : MonoBehaviour {
 	void OnMouseDown(){
 	   Controller.canPlay=false;
 	   Instantiate(Loading);
+	   // Stops Update, so the release of the same click does not spawn a second loader.
+	   enabled=false;
 	}
 }

@@ -12,9 +12,9 @@ if (Controller.crashed == true)
 		{
 		if (transform.localPosition.z < 10)
 		{
-			Vector3 position = transform.position;
-			position.z = transform.position.z + 8 * Time.deltaTime;
-			transform.position = position;
+			Vector3 position = transform.localPosition;
+			position.z = transform.localPosition.z + 8 * Time.deltaTime;
+			transform.localPosition = position;
 		}
 		}
 }
